@@ -1,0 +1,54 @@
+using System;
+using System.Reflection;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace littlerocketgirl.Tests
+{
+    // The real Game1 with the controller stand-in attached; fields are read and set by name.
+    public sealed class Play : IDisposable
+    {
+        public readonly Game1 game = new Game1();
+
+        public Play()
+        {
+            VirtualPad.Attach();
+            Frames(1);
+        }
+
+        public void Frames(int count, params string[] buttons)
+        {
+            VirtualPad.Hold(buttons);
+            for (int frame = 0; frame < count; frame++)
+                VirtualPad.Frame(game);
+        }
+
+        // Holds the buttons for one frame, then lets go for one: a single press.
+        public void Press(params string[] buttons)
+        {
+            Frames(1, buttons);
+            Frames(1);
+        }
+
+        static FieldInfo Field(string name)
+        {
+            return typeof(Game1).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
+        }
+
+        public T Get<T>(string name)
+        {
+            return (T)Field(name).GetValue(game);
+        }
+
+        public void Set(string name, object value)
+        {
+            Field(name).SetValue(game, value);
+        }
+
+        public void Dispose()
+        {
+            game.Dispose();
+        }
+    }
+}
