@@ -450,6 +450,505 @@ namespace littlerocketgirl
         }
 
         /// <summary>
+        /// Allows the game to run logic such as updating the world,
+        /// checking for collisions, gathering input, and playing audio.
+        /// </summary>
+        /// <param name="gameTime">Provides a snapshot of timing values.</param>
+        protected override void Update(GameTime gameTime)//LR logic, a branch for each gamephase
+        {
+            int k;
+
+            if (gamephase == "logo")//the logo plays while the white veil comes in
+            {
+                if (selection_count % 10 == 0)
+                    back_texture_3 = Content.Load<Texture2D>("logo_0" + (selection_count / 10 + 1));
+                selection_count++;
+                if (selection_count > 45)
+                    selection += 5;
+                if (selection_count == 90)
+                    StartCutscene("intro", 0);
+            }
+            else if (gamephase == "cutscene")
+            {
+                empress_back.X += 2;//pans the palace
+                if (empress_back.X >= 1280)
+                    empress_back.X -= 1280;
+                switch (fade)
+                {
+                    case "in":
+                        selection_limit += 15;
+                        if (selection_limit >= 255)
+                        {
+                            selection_limit = 255;
+                            fade = "wait";
+                        }
+                        break;
+                    case "wait"://text panels wait for A, pictures for spot to run out
+                        if (spot > 0)
+                            spot--;
+                        if (ButtonPressed("A") || spot == 0)
+                            fade = "out";
+                        break;
+                    case "out":
+                        selection_limit -= 15;
+                        if (selection_limit <= 0)
+                        {
+                            selection_limit = 0;
+                            NextPanel();
+                        }
+                        break;
+                }
+                if (gamephase == "cutscene")
+                {
+                    selection = selection_limit;
+                    options_screen = selection_limit;
+                    back_palace = selection_limit;
+                }
+            }
+            else if (gamephase == "title")
+            {
+                if (selection_limit < 255)
+                    selection_limit += 5;
+                if (wave_change >= 0)
+                    wave_change--;
+                for (PlayerIndex Uplayer = PlayerIndex.One; Uplayer <= PlayerIndex.Four; Uplayer++)//whoever presses start plays
+                {
+                    if (GamePad.GetState(Uplayer).Buttons.Start == ButtonState.Pressed && deactivateA == false && gamephase == "title")
+                    {
+                        playercontroller = Uplayer;
+                        StartMenu();
+                    }
+                }
+            }
+            else if (gamephase == "options")
+            {
+                if (button_edit)//the next button pressed takes the line's job
+                {
+                    foreach (string Ubutton in new string[] { "A", "B", "X", "Y", "LB", "RB", "LT", "RT" })
+                    {
+                        if (ButtonPressed(Ubutton))
+                            RemapButton(selection, Ubutton);
+                    }
+                }
+                else
+                {
+                    if (ButtonPressed("Up") && selection > 1)
+                        selection--;
+                    if (ButtonPressed("Down") && ((options_screen == 1 && selection < 4) || (options_screen == 3 && selection < 7)))
+                        selection++;
+                    if (options_screen == 1 && Guide.IsTrialMode && ButtonPressed("X"))
+                        Guide.ShowMarketplace(playercontroller);
+                    if (ButtonPressed("A"))
+                    {
+                        if (options_screen == 1)
+                        {
+                            switch (selection)
+                            {
+                                case 1:
+                                    debug = false;
+                                    StartCutscene("instructions", 1);
+                                    break;
+                                case 2:
+                                    LevelSetup("test");
+                                    break;
+                                case 3:
+                                    options_screen = 3;
+                                    selection = 1;
+                                    break;
+                                case 4:
+                                    Exit();
+                                    break;
+                            }
+                        }
+                        else if (selection == 7)
+                        {
+                            options_screen = 1;
+                            selection = 3;
+                        }
+                        else
+                            button_edit = true;
+                    }
+                }
+            }
+            else if (gamephase == "menu")//about this game and the chapters
+            {
+                if (level == "instructions" && ButtonPressed("Y"))//the secret
+                    debug = true;
+                if (ButtonPressed("Start") || ButtonPressed("A"))
+                {
+                    if (level == "instructions")
+                        level = "11";
+                    else
+                    {
+                        gamephase = "loading";
+                        loading_count = 1;
+                    }
+                }
+            }
+            else if (gamephase == "loading")
+            {
+                loading_count++;
+                if (loading_count > 120)
+                    LevelSetup(level);
+            }
+            else if (gamephase == "game")
+            {
+                if (ButtonHeld("Start"))
+                {
+                    if (pauselock == false)
+                        gamepause = !gamepause;
+                    pauselock = true;
+                }
+                else
+                    pauselock = false;
+                if (ButtonHeld("Back"))
+                    StartMenu();
+                else if (gamepause == false)
+                {
+                    if (transition)//the objectives fade out
+                    {
+                        veil_alpha -= 3;
+                        if (veil_alpha <= 0)
+                        {
+                            veil_alpha = 0;
+                            transition = false;
+                        }
+                    }
+                    if (player_health <= 0)
+                        gamephase = "game over";
+                }
+            }
+            else if (gamephase == "game over")
+            {
+                if (ButtonPressed("Start"))
+                {
+                    if (level == "test")
+                        LevelSetup("test");
+                    else
+                        LevelSetup(level.Substring(0, 1) + "1");
+                }
+                if (ButtonPressed("Back"))
+                    StartMenu();
+            }
+            else if (gamephase == "boss defeated")
+            {
+                if (ButtonPressed("Start"))
+                {
+                    if (Guide.IsTrialMode && level == "31")//the trial ends here
+                        StartMenu();
+                    else
+                        StartCutscene("empress", level == "21" ? 0 : level == "31" ? 218 : level == "41" ? 400 : 500);
+                }
+            }
+            else if (gamephase == "gallery")
+            {
+                if (coin_count == 6 && ButtonPressed("A"))
+                {
+                    selection = selection % 6 + 1;
+                    back_texture_3 = Content.Load<Texture2D>("gallery_" + selection);
+                    cutscene_rectangle = new Rectangle(0, 0, 1280, 720);
+                }
+                if (ButtonPressed("B"))
+                    StartMenu();
+            }
+
+            deactivateA = false;//a press acts once: nothing more until every button is let go
+            foreach (string Ubutton in new string[] { "A", "B", "X", "Y", "LB", "RB", "LT", "RT", "Start", "Back", "Up", "Down" })
+            {
+                if (ButtonHeld(Ubutton))
+                    deactivateA = true;
+            }
+
+            base.Update(gameTime);
+        }
+
+        public bool ButtonHeld(string BHbutton)//a named button of the player's controller; a trigger counts past half way
+        {
+            GamePadState BHpad = GamePad.GetState(playercontroller);
+            trigger_check_right = BHpad.Triggers.Right;
+            trigger_check_left = BHpad.Triggers.Left;
+            switch (BHbutton)
+            {
+                case "A":
+                    return BHpad.Buttons.A == ButtonState.Pressed;
+                case "B":
+                    return BHpad.Buttons.B == ButtonState.Pressed;
+                case "X":
+                    return BHpad.Buttons.X == ButtonState.Pressed;
+                case "Y":
+                    return BHpad.Buttons.Y == ButtonState.Pressed;
+                case "LB":
+                    return BHpad.Buttons.LeftShoulder == ButtonState.Pressed;
+                case "RB":
+                    return BHpad.Buttons.RightShoulder == ButtonState.Pressed;
+                case "LT":
+                    return trigger_check_left > 0.5f;
+                case "RT":
+                    return trigger_check_right > 0.5f;
+                case "Start":
+                    return BHpad.Buttons.Start == ButtonState.Pressed;
+                case "Back":
+                    return BHpad.Buttons.Back == ButtonState.Pressed;
+                case "Up":
+                    return BHpad.DPad.Up == ButtonState.Pressed || BHpad.ThumbSticks.Left.Y > 0.5f;
+                case "Down":
+                    return BHpad.DPad.Down == ButtonState.Pressed || BHpad.ThumbSticks.Left.Y < -0.5f;
+            }
+            return false;
+        }
+
+        public bool ButtonPressed(string BPbutton)//true once for a press, in menus
+        {
+            if (deactivateA || ButtonHeld(BPbutton) == false)
+                return false;
+            deactivateA = true;
+            return true;
+        }
+
+        public void RemapButton(int RBline, string RBbutton)//the controls screen: the button takes the line's job and the line's old button the job it leaves
+        {
+            if (RBline == 1)//thrust and accelerate share the triggers
+            {
+                if (RBbutton == "LT" || RBbutton == "RT")
+                {
+                    button_map_accel = button_map_thrust == RBbutton ? button_map_accel : button_map_thrust;
+                    button_map_thrust = RBbutton;
+                    button_edit = false;
+                }
+                return;
+            }
+            if (RBbutton == "LT" || RBbutton == "RT")
+                return;
+            string RBold = new string[] { "", "", button_map_break, button_map_decel, button_map_fire, button_map_clock, button_map_counter }[RBline];
+            if (button_map_break == RBbutton)
+                button_map_break = RBold;
+            if (button_map_decel == RBbutton)
+                button_map_decel = RBold;
+            if (button_map_fire == RBbutton)
+                button_map_fire = RBold;
+            if (button_map_clock == RBbutton)
+                button_map_clock = RBold;
+            if (button_map_counter == RBbutton)
+                button_map_counter = RBold;
+            switch (RBline)
+            {
+                case 2:
+                    button_map_break = RBbutton;
+                    break;
+                case 3:
+                    button_map_decel = RBbutton;
+                    break;
+                case 4:
+                    button_map_fire = RBbutton;
+                    break;
+                case 5:
+                    button_map_clock = RBbutton;
+                    break;
+                case 6:
+                    button_map_counter = RBbutton;
+                    break;
+            }
+            button_edit = false;
+        }
+
+        public void StartMenu()
+        {
+            gamephase = "options";
+            options_screen = 1;
+            selection = 1;
+            button_edit = false;
+            back_texture_3 = Content.Load<Texture2D>("start_menu");
+        }
+
+        public void StartCutscene(string SCname, int SCpanel)//loads a cutscene's pictures and shows its first panel
+        {
+            gamephase = "cutscene";
+            level = SCname;
+            selection_count = SCpanel - 1;
+            back_texture_3 = Content.Load<Texture2D>(SCname + "_3");
+            back_texture_2 = Content.Load<Texture2D>(SCname + "_2");
+            back_texture_12 = Content.Load<Texture2D>(SCname + "_12");
+            empress_back = new Vector2(0, 0);
+            NextPanel();
+        }
+
+        public void NextPanel()//the next panel of a cutscene, or what comes after its last
+        {
+            selection_count++;
+            fade = "in";
+            selection_limit = 0;
+            spot = 120;
+            switch (level)
+            {
+                case "intro":
+                    if (selection_count == 1)
+                        selection_count = 6;
+                    if (selection_count == 7)
+                    {
+                        gamephase = "title";
+                        back_texture_3 = Content.Load<Texture2D>("title");
+                        wave_change = 199;
+                    }
+                    break;
+                case "instructions":
+                    if (selection_count == 6)
+                        selection_count = 10;
+                    if (new int[] { 1, 10, 12, 17, 20, 22 }.Contains(selection_count))
+                        spot = -1;
+                    if (selection_count == 23)
+                    {
+                        gamephase = "menu";
+                        level = "instructions";
+                    }
+                    break;
+                case "empress":
+                    if (new int[] { 4, 6, 7, 8, 10, 12, 14, 15, 17, 221, 223, 225, 227, 229, 230, 232, 403, 405, 407, 409, 411, 412, 414, 503, 505, 506, 508, 510, 512, 513, 515, 516, 518, 519, 521 }.Contains(selection_count))
+                        spot = -1;
+                    if (selection_count == 18)
+                    {
+                        gamephase = "menu";
+                        level = "21";
+                    }
+                    if (selection_count == 233)
+                    {
+                        gamephase = "menu";
+                        level = "31";
+                    }
+                    if (selection_count == 415)
+                    {
+                        gamephase = "menu";
+                        level = "41";
+                    }
+                    if (selection_count == 522)
+                        StartCutscene("51", 0);
+                    break;
+                case "51":
+                    if (selection_count == 4)
+                    {
+                        gamephase = "menu";
+                        level = "51";
+                    }
+                    break;
+            }
+        }
+
+        public void LevelSetup(string LSlevel)//every way into a level starts here, at the level's first segment
+        {
+            int k;
+            level = LSlevel;
+            gamephase = "game";
+            gamepause = false;
+            pauselock = true;
+            transition = true;
+            veil_alpha = 255;
+            halt = false;
+            boss = false;
+            end_layer_2 = false;
+            player_health = debug ? 100 : 200;
+            player_color_count = 0;
+            player_color = Color.White;
+            player_vector = new Vector2(200, 300);
+            player_rotation = 0;
+            x_scroll = 1;
+            x_count = 30;
+            y_rise = 0;
+            y_drop = 0;
+            weapon_type = "machine";
+            weapon_switch = "no";
+            crank_play = true;
+            pinwheel_texture = Content.Load<Texture2D>("pinwheel");
+            flare_timer = 200;
+            for (k = 0; k <= 19; k++)//every shot parked off screen
+            {
+                bullet_vector[k].Y = 800;
+                flame_rectangle[k].Y = 800;
+                bullet_path[k] = 999;
+            }
+            flare_rectangle.Y = 800;
+            bullet_path[20] = 999;
+            for (k = 0; k <= 14; k++)
+            {
+                enemy_active[k] = false;
+                enemy_texture[k] = enemy_bullet_texture;
+                enemy_vector[k].X = 1301;
+                enemy_follow[k] = 3000;
+                enemy_explode_check[k] = "x";
+            }
+            for (k = 0; k <= 99; k++)
+                enemy_bullet_vector[k].Y = 800;
+            for (k = 0; k <= 29; k++)
+            {
+                missile_vector[k].Y = 800;
+                missile_direction[k] = "x";
+                enemy_missile_texture[k] = enemy_bullet_texture;
+                smoke_count[k] = 999;
+            }
+            enemy_launch = 100;
+            icon_heart_rectangle.X = -100;
+            coin_vector = new Vector2(-100, 800);
+            mission_item_vector = new Vector2(-400, -800);
+            mission_item_addition_vector = new Vector2(-400, -800);
+            mission_item_addition_texture = enemy_bullet_texture;
+            mission_item_count = 0;
+
+            back_vector_3 = new Vector2(0, -3600);//the level's layers
+            back_vector_2 = new Vector2(0, 0);
+            string LSback = LSlevel == "test" ? "practice" : new string[] { "", "factory", "storm_clouds", "city_skyline_5", "sea", "metrolia" }[LSlevel[0] - '0'];
+            back_texture_3 = Content.Load<Texture2D>(LSback);
+            back_texture_2 = Content.Load<Texture2D>(LSback + "_2");
+            back_texture_12 = Content.Load<Texture2D>(LSback + "_12");
+            activate_layer_2 = LSlevel == "test" ? "test" : "0";
+            parallax_scrolling = LSlevel == "31" || LSlevel == "51";
+            inbetween_alpha = 255;
+            inbetween_vector_1 = inbetween_vector_2 = inbetween_vector_3 = inbetween_vector_4 = new Vector2(0, 0);
+            inbetween_texture_1 = Content.Load<Texture2D>("city_skyline_1");
+            inbetween_texture_2 = Content.Load<Texture2D>("city_skyline_2");
+            inbetween_texture_3 = Content.Load<Texture2D>("city_skyline_3");
+            inbetween_texture_4 = Content.Load<Texture2D>("city_skyline_4");
+            wave_texture = Content.Load<Texture2D>("wave");
+            MissionItemSetup(LSlevel);
+        }
+
+        public void MissionItemSetup(string MISlevel)//the items of a segment that NextMissionItems does not set
+        {
+            mission_item_left = 0;
+            mission_item_texture = enemy_bullet_texture;
+            switch (MISlevel)
+            {
+                case "11":
+                    mission_item_texture = Content.Load<Texture2D>("sensor");
+                    mission_item_left = 10;
+                    break;
+                case "12":
+                    mission_item_texture = Content.Load<Texture2D>("fuse_box");
+                    mission_item_left = 10;
+                    break;
+                case "21":
+                    mission_item_texture = Content.Load<Texture2D>("weather_balloon");
+                    mission_item_left = 10;
+                    break;
+                case "31":
+                    mission_item_texture = Content.Load<Texture2D>("camera");
+                    mission_item_left = 10;
+                    break;
+                case "41":
+                    mission_item_texture = Content.Load<Texture2D>("buoy");
+                    mission_item_left = 10;
+                    break;
+                case "51"://the distance to Metrolia
+                    mission_item_left = 300;
+                    break;
+            }
+            if (debug && mission_item_left == 10)
+                mission_item_left = 1;
+            mission_x = 0;
+            mission_y = 0;
+            mission_w = mission_item_texture.Width;
+            mission_h = mission_item_texture.Height;
+            mission_item_health = 10;
+        }
+
+        /// <summary>
         /// This is called when the game should draw itself.
         /// </summary>
         /// <param name="gameTime">Provides a snapshot of timing values.</param>
@@ -1140,7 +1639,7 @@ namespace littlerocketgirl
             }
             if (gamephase == "menu")
             {
-
+                GraphicsDevice.Clear(Color.Black);
                 //controls + how to pause the game and back button
                 switch (level)
                 {

@@ -16,16 +16,14 @@ namespace littlerocketgirl
         [DllImport(SDL)] static extern IntPtr SDL_JoystickOpen(int device_index);
         [DllImport(SDL)] static extern int SDL_JoystickSetVirtualButton(IntPtr joystick, int button, byte value);
         [DllImport(SDL)] static extern int SDL_JoystickSetVirtualAxis(IntPtr joystick, int axis, short value);
-        [DllImport(SDL)] static extern int SDL_JoystickSetVirtualHat(IntPtr joystick, int hat, byte value);
 
-        // SDL's game controller buttons in their order; the d-pad is the hat.
-        static readonly string[] buttons = { "A", "B", "X", "Y", "Back", "Guide", "Start", "LeftStick", "RightStick", "LB", "RB" };
-        static readonly string[] hat = { "Up", "Right", "Down", "Left" };
+        // SDL's game controller buttons in their order, as it maps a virtual controller.
+        static readonly string[] buttons = { "A", "B", "X", "Y", "Back", "Guide", "Start", "LeftStick", "RightStick", "LB", "RB", "Up", "Down", "Left", "Right" };
         static IntPtr joystick;
 
         public static void Attach()
         {
-            joystick = SDL_JoystickOpen(SDL_JoystickAttachVirtual(1, 6, 15, 1));
+            joystick = SDL_JoystickOpen(SDL_JoystickAttachVirtual(1, 6, 15, 0));
             if (joystick == IntPtr.Zero)
                 throw new InvalidOperationException("SDL could not attach a virtual game controller");
         }
@@ -35,11 +33,6 @@ namespace littlerocketgirl
         {
             for (int i = 0; i < buttons.Length; i++)
                 SDL_JoystickSetVirtualButton(joystick, i, (byte)(names.Contains(buttons[i]) ? 1 : 0));
-            byte h = 0;
-            for (int i = 0; i < hat.Length; i++)
-                if (names.Contains(hat[i]))
-                    h |= (byte)(1 << i);
-            SDL_JoystickSetVirtualHat(joystick, 0, h);
             SDL_JoystickSetVirtualAxis(joystick, 1, (short)(names.Contains("LeftUp") ? -32768 : names.Contains("LeftDown") ? 32767 : 0));
             SDL_JoystickSetVirtualAxis(joystick, 4, (short)(names.Contains("LT") ? 32767 : -32768));
             SDL_JoystickSetVirtualAxis(joystick, 5, (short)(names.Contains("RT") ? 32767 : -32768));
@@ -50,6 +43,7 @@ namespace littlerocketgirl
         {
             object platform = typeof(Game).GetField("Platform", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(game);
             platform.GetType().GetMethod("SdlRunLoop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(platform, null);
+            game.IsFixedTimeStep = false;//one Update a frame, however long the frame took
             game.RunOneFrame();
         }
     }

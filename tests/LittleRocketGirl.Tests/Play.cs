@@ -31,6 +31,17 @@ namespace littlerocketgirl.Tests
             Frames(1);
         }
 
+        // Presses the button every 20 frames until done, as a player reading the screens would.
+        public void PressUntil(string button, Func<bool> done)
+        {
+            for (int tries = 0; tries < 100 && done() == false; tries++)
+            {
+                Press(button);
+                Frames(20);
+            }
+            Assert.True(done());
+        }
+
         static FieldInfo Field(string name)
         {
             return typeof(Game1).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);

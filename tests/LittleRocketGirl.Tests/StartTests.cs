@@ -25,12 +25,13 @@ namespace littlerocketgirl.Tests
         {
             using (Play play = new Play())
             {
-                play.Frames(1, "A", "RT", "LeftUp");
+                play.Frames(1, "A", "RT", "LeftUp", "Down");
                 GamePadState state = GamePad.GetState(Game1.playercontroller);
                 Assert.True(state.IsConnected);
                 Assert.Equal(ButtonState.Pressed, state.Buttons.A);
                 Assert.Equal(1f, state.Triggers.Right);
                 Assert.Equal(1f, state.ThumbSticks.Left.Y);
+                Assert.Equal(ButtonState.Pressed, state.DPad.Down);
             }
         }
     }
