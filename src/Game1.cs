@@ -614,6 +614,8 @@ namespace littlerocketgirl
                             transition = false;
                         }
                     }
+                    PlayerFlight();
+                    PlayerShots();
                     if (player_health <= 0)
                         gamephase = "game over";
                 }
@@ -864,7 +866,7 @@ namespace littlerocketgirl
                 flame_rectangle[k].Y = 800;
                 bullet_path[k] = 999;
             }
-            flare_rectangle.Y = 800;
+            flare_rectangle = new Rectangle(-400, 800, flare_texture.Width, flare_texture.Height);
             bullet_path[20] = 999;
             for (k = 0; k <= 14; k++)
             {
@@ -907,6 +909,251 @@ namespace littlerocketgirl
             inbetween_texture_4 = Content.Load<Texture2D>("city_skyline_4");
             wave_texture = Content.Load<Texture2D>("wave");
             MissionItemSetup(LSlevel);
+        }
+
+        public void PlayerFlight()//thrust, halt, speed, aim and the layers that scroll by
+        {
+            int k;
+            if (ButtonHeld(button_map_break))//halt: she hangs where she is
+            {
+                y_rise = 0;
+                y_drop = 0;
+            }
+            else if (ButtonHeld(button_map_thrust))
+            {
+                y_drop = 0;
+                if (y_count > 0)
+                    y_count--;
+                else if (y_rise < 8)
+                {
+                    y_rise++;
+                    y_count = 10;
+                }
+                if (y_rise == 0)
+                    y_rise = 1;
+            }
+            else
+            {
+                y_rise = 0;
+                if (y_count > 0)
+                    y_count--;
+                else if (y_drop < 8)
+                {
+                    y_drop++;
+                    y_count = 10;
+                }
+            }
+            player_vector.Y += y_drop - y_rise;
+            if (player_vector.Y < 200 && back_vector_3.Y < 0)//the view follows her up and down the level
+                ShiftWorld(Math.Min(200 - player_vector.Y, -back_vector_3.Y));
+            if (player_vector.Y > 450 && back_vector_3.Y > -3600)
+                ShiftWorld(Math.Max(450 - player_vector.Y, -3600 - back_vector_3.Y));
+            player_vector.Y = MathHelper.Clamp(player_vector.Y, 0, 624);
+
+            if (ButtonHeld(button_map_accel))
+            {
+                if (x_scroll < 10)
+                {
+                    if (x_count > 10)
+                        x_count = 10;
+                    if (x_count > 1)
+                        x_count--;
+                    else
+                    {
+                        x_scroll += x_increase;
+                        x_count = 10;
+                    }
+                }
+            }
+            else if (ButtonHeld(button_map_decel))
+                SlowDownScrolling(1);
+            else
+                SlowDownScrolling(0);
+            SlowDownScrolling(2);
+
+            back_vector_3.X -= x_scroll;
+            if (back_vector_3.X <= -1280)
+                back_vector_3.X += 1280;
+            if (activate_layer_2 == "0")//the second layer waits off to the right until a segment calls it
+                back_vector_2.X = 1280;
+            else if (back_vector_2.X > -2560)
+            {
+                back_vector_2.X -= x_scroll;
+                if (back_vector_2.X <= -1280 && end_layer_2 == false)
+                {
+                    back_vector_2.X += 1280;
+                    if (activate_layer_2 == "12")
+                        activate_layer_2 = "22";
+                }
+            }
+            back_vector_2.Y = back_vector_3.Y + 4080;
+            inbetween_vector_1.X -= x_scroll * 0.8f;
+            inbetween_vector_2.X -= x_scroll * 0.6f;
+            inbetween_vector_3.X -= x_scroll * 0.4f;
+            inbetween_vector_4.X -= x_scroll * 0.2f;
+            if (inbetween_vector_1.X <= -1280)
+                inbetween_vector_1.X += 1280;
+            if (inbetween_vector_2.X <= -1280)
+                inbetween_vector_2.X += 1280;
+            if (inbetween_vector_3.X <= -1280)
+                inbetween_vector_3.X += 1280;
+            if (inbetween_vector_4.X <= -1280)
+                inbetween_vector_4.X += 1280;
+            inbetween_vector_1.Y = inbetween_vector_2.Y = inbetween_vector_3.Y = inbetween_vector_4.Y = back_vector_3.Y + 3600;
+
+            needle_speed_rotate = (x_scroll - 1) * 0.3f;
+            needle_height_rotate = (4224 + back_vector_3.Y - player_vector.Y) / 4224 * 3f;
+
+            if (weapon_switch == "no")
+            {
+                if (ButtonHeld(button_map_clock))
+                    weapon_switch = "clock";
+                else if (ButtonHeld(button_map_counter))
+                    weapon_switch = "counter";
+                else
+                {
+                    thumb_check_left_y = GamePad.GetState(playercontroller).ThumbSticks.Left.Y;
+                    player_rotation = -thumb_check_left_y;//up on the stick aims up
+                }
+            }
+            if (weapon_switch != "no")
+                ChangeWeapon(weapon_type, weapon_switch);
+            pinwheel_vector = new Vector2(player_vector.X + 70, player_vector.Y + 55);
+
+            if (player_color_count > 0)//she flashes when hit
+            {
+                player_color_count--;
+                player_color = Color.Red;
+            }
+            else
+                player_color = Color.White;
+
+            if (icon_heart_rectangle.X > -100)//a heart floats by
+            {
+                icon_heart_rectangle.X -= x_scroll;
+                heart_count++;
+                heart_transparent = heart_count % 60 < 30 ? heart_count % 30 * 8 : 240 - heart_count % 30 * 8;
+                if (PlayerTouches(icon_heart_rectangle))
+                {
+                    heart_sound.Play();
+                    player_health = Math.Min(player_health + 50, 200);
+                    icon_heart_rectangle.Y = 800;
+                    icon_heart_rectangle.X = -100;
+                }
+                if (icon_heart_rectangle.X < -64)
+                    icon_heart_rectangle.X = -100;
+                icon_heart_rectangle2.X = icon_heart_rectangle.X - 8;
+                icon_heart_rectangle2.Y = icon_heart_rectangle.Y - 8;
+            }
+
+            for (k = 0; k <= 5; k++)//a coin in play floats by until she takes it
+            {
+                if (coin_status[k] == "move")
+                {
+                    coin_current = k;
+                    coin_vector.X -= x_scroll;
+                    coin_texture = Content.Load<Texture2D>("coin_" + ((int)-back_vector_3.X / 16 % 4 + 1));
+                    if (PlayerTouches(new Rectangle((int)coin_vector.X, (int)coin_vector.Y, coin_texture.Width, coin_texture.Height)))
+                    {
+                        coin_status[k] = "pocket";
+                        coin_count++;
+                        heart_sound.Play();
+                    }
+                    if (coin_vector.X < -coin_texture.Width)
+                        coin_status[k] = null;
+                    if (coin_status[k] != "move")
+                        coin_vector = new Vector2(-100, 800);
+                }
+            }
+        }
+
+        public void ShiftWorld(float SWy)//the view moves up or down: the level and all that is fixed in it move with it
+        {
+            back_vector_3.Y += SWy;
+            player_vector.Y += SWy;
+            coin_vector.Y += SWy;
+            mission_item_vector.Y += SWy;
+            mission_item_addition_vector.Y += SWy;
+            icon_heart_rectangle.Y += (int)SWy;
+        }
+
+        public bool PlayerTouches(Rectangle PTbox)//her hit box against a box
+        {
+            return player_vector.X + 81 > PTbox.X && player_vector.Y + 86 > PTbox.Y && player_vector.X + 6 < PTbox.X + PTbox.Width && player_vector.Y + 25 < PTbox.Y + PTbox.Height;
+        }
+
+        public void PlayerShots()//fires and moves every shot of the pinwheel
+        {
+            int k;
+            if (ButtonHeld(button_map_fire) && weapon_switch == "no")
+                ActivateFire();
+            else
+                fire_sound_timer = 0;
+
+            for (k = 0; k <= 19; k++)
+            {
+                if (bullet_vector[k].Y <= 720)
+                {
+                    if (bullet_path[k] == 999)
+                        BulletPath(weapon_type, k);
+                    bullet_vector[k].X += 30;
+                    bullet_vector[k].Y += bullet_path[k];
+                    if (bullet_vector[k].X > 1280 || bullet_vector[k].Y < -20 || bullet_vector[k].Y > 720)
+                    {
+                        bullet_vector[k].Y = 800;
+                        bullet_path[k] = 999;
+                    }
+                }
+                if (flame_rectangle[k].Y <= 720)
+                {
+                    if (bullet_path[k] == 999)
+                        BulletPath(weapon_type, k);
+                    flame_vector[k].X += 20;
+                    flame_vector[k].Y += bullet_path[k];
+                    if (flame_rectangle[k].Width < 64)//the flame grows as it goes
+                    {
+                        flame_rectangle[k].Width += 3;
+                        flame_rectangle[k].Height += 3;
+                    }
+                    flame_rectangle[k].X = (int)flame_vector[k].X - flame_rectangle[k].Width / 2;
+                    flame_rectangle[k].Y = (int)flame_vector[k].Y - flame_rectangle[k].Height / 2;
+                    if (flame_rectangle[k].X > 1280 || flame_rectangle[k].Y < -64 || flame_rectangle[k].Y > 720)
+                    {
+                        flame_rectangle[k].Y = 800;
+                        bullet_path[k] = 999;
+                    }
+                }
+            }
+            flame_anim++;
+            if (flame_anim == 3)//flame1..flame9, there is no flame6
+            {
+                flame_anim = 0;
+                flame_graphic++;
+                if (flame_graphic == 6)
+                    flame_graphic = 7;
+                if (flame_graphic > 9)
+                    flame_graphic = 1;
+                flame_texture = Content.Load<Texture2D>("flame" + flame_graphic);
+            }
+
+            if (flare_rectangle.Y <= 720)
+            {
+                if (bullet_path[20] == 999)
+                    BulletPath("flare", 20);
+                flare_rectangle.X += 12;
+                flare_follow += (int)bullet_path[20];
+                flare_rectangle.Y = (int)back_vector_3.Y + flare_follow;
+                flare_alpha_count++;
+                flare_alpha = 155 + Math.Abs(flare_alpha_count % 40 - 20) * 5;
+                if (flare_rectangle.X > 1280 || flare_rectangle.Y < -flare_rectangle.Height || flare_rectangle.Y > 720)
+                {
+                    flare_rectangle.Y = 800;
+                    flare_rectangle.X = -400;
+                    bullet_path[20] = 999;
+                }
+            }
+            if (flare_timer < 200)//the flare recharges
+                flare_timer++;
         }
 
         public void MissionItemSetup(string MISlevel)//the items of a segment that NextMissionItems does not set

@@ -17,6 +17,24 @@ namespace littlerocketgirl.Tests
             Frames(1);
         }
 
+        // The start menu, as Start on the title screen leads there.
+        public static Play AtStartMenu()
+        {
+            Play play = new Play();
+            play.Set("gamephase", "title");
+            play.Press("Start");
+            return play;
+        }
+
+        // Practice Controls: flight and weapons, no enemies and no items.
+        public static Play AtPractice()
+        {
+            Play play = AtStartMenu();
+            play.Press("Down");
+            play.Press("A");
+            return play;
+        }
+
         public void Frames(int count, params string[] buttons)
         {
             VirtualPad.Hold(buttons);

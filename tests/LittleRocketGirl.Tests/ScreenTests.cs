@@ -5,14 +5,6 @@ namespace littlerocketgirl.Tests
 {
     public class ScreenTests
     {
-        static Play AtStartMenu()
-        {
-            Play play = new Play();
-            play.Set("gamephase", "title");
-            play.Press("Start");
-            return play;
-        }
-
         [Fact]
         public void LogoIntroAndTitleLeadToTheStartMenu()
         {
@@ -37,7 +29,7 @@ namespace littlerocketgirl.Tests
         [InlineData(3, "options", "instructions")]
         public void StartMenuChoices(int line, string gamephase, string level)
         {
-            using (Play play = AtStartMenu())
+            using (Play play = Play.AtStartMenu())
             {
                 for (int down = 1; down < line; down++)
                     play.Press("Down");
@@ -52,7 +44,7 @@ namespace littlerocketgirl.Tests
         [Fact]
         public void ExitLeavesTheGame()
         {
-            using (Play play = AtStartMenu())
+            using (Play play = Play.AtStartMenu())
             {
                 bool exited = false;
                 play.game.Exiting += (sender, args) => exited = true;
@@ -69,7 +61,7 @@ namespace littlerocketgirl.Tests
         [Fact]
         public void ControlsScreenRemapsAButtonAndSwapsTheTriggers()
         {
-            using (Play play = AtStartMenu())
+            using (Play play = Play.AtStartMenu())
             {
                 play.Press("Down");
                 play.Press("Down");
@@ -98,7 +90,7 @@ namespace littlerocketgirl.Tests
         [Fact]
         public void NewGameStoryLeadsIntoLevelOne()
         {
-            using (Play play = AtStartMenu())
+            using (Play play = Play.AtStartMenu())
             {
                 play.Press("A");
                 play.PressUntil("A", () => play.Get<string>("gamephase") == "menu");
@@ -119,7 +111,7 @@ namespace littlerocketgirl.Tests
         [Fact]
         public void StartPausesAndUnpausesOncePerPress()
         {
-            using (Play play = AtStartMenu())
+            using (Play play = Play.AtStartMenu())
             {
                 play.Press("Down");
                 play.Press("A");
@@ -136,7 +128,7 @@ namespace littlerocketgirl.Tests
         [Fact]
         public void GameOverRetriesFromTheFirstSegmentOrQuits()
         {
-            using (Play play = AtStartMenu())
+            using (Play play = Play.AtStartMenu())
             {
                 play.Press("Down");
                 play.Press("A");
