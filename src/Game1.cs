@@ -616,6 +616,14 @@ namespace littlerocketgirl
                     }
                     PlayerFlight();
                     PlayerShots();
+                    if (level != "test")
+                    {
+                        if (halt)
+                            SegmentStart();
+                        EnemyWaves();
+                        ShotsHit();
+                        MissionItems();
+                    }
                     if (player_health <= 0)
                         gamephase = "game over";
                 }
@@ -892,6 +900,17 @@ namespace littlerocketgirl
             mission_item_addition_vector = new Vector2(-400, -800);
             mission_item_addition_texture = enemy_bullet_texture;
             mission_item_count = 0;
+            mission_item_countmax = 200;
+            if (LSlevel == "21" && coin_status[2] != "pocket")//coin 2 waits until the balloons are done
+            {
+                coin_status[2] = "wait";
+                coin_vector = new Vector2(1100, 120);
+            }
+            if (LSlevel == "51" && coin_status[5] != "pocket")
+            {
+                coin_status[5] = "move";
+                coin_vector = new Vector2(4000, 300);
+            }
 
             back_vector_3 = new Vector2(0, -3600);//the level's layers
             back_vector_2 = new Vector2(0, 0);
@@ -1048,6 +1067,8 @@ namespace littlerocketgirl
 
             for (k = 0; k <= 5; k++)//a coin in play floats by until she takes it
             {
+                if (coin_status[k] == "wait" && level != "21")
+                    coin_status[k] = "move";
                 if (coin_status[k] == "move")
                 {
                     coin_current = k;
@@ -1156,6 +1177,319 @@ namespace littlerocketgirl
                 flare_timer++;
         }
 
+        public void SegmentStart()//when the last enemy of a segment is gone, the next segment gets under way
+        {
+            int k;
+            for (k = 0; k <= 14; k++)
+            {
+                if (enemy_active[k])
+                    return;
+            }
+            if (level == "12")
+                MissionItemSetup("12");
+            halt = false;
+        }
+
+        public void EnemyWaves()//launches, moves and fires the enemies of a level
+        {
+            int k;
+            Random rng = new Random();
+            string[] EWtypes = new string[][] { new string[] { "follower", "robot", "flamethrower", "autogyro", "helicopter" }, new string[] { "helicopter", "autogyro", "rotorcopter", "biplane", "blimp" }, new string[] { "helicopter", "rotorcopter", "biplane 2", "deathray", "bomber" }, new string[] { "Gun Boat", "helicopter", "autogyro", "biplane", "bomber" }, new string[] { "helicopter", "autogyro", "rotorcopter", "biplane 2", "deathray" } }[level[0] - '1'];
+
+            if (halt == false && boss == false)
+                enemy_launch--;
+            if (enemy_launch <= 0)
+            {
+                for (k = 1; k <= 5; k++)//a free slot gets the next enemy
+                {
+                    if (enemy_active[k] == false)
+                    {
+                        random_enemy = rng.Next(EWtypes.Length);
+                        LaunchEnemy(k, EWtypes[random_enemy]);
+                        break;
+                    }
+                }
+                enemy_launch = 60 + rng.Next(90);
+            }
+
+            for (k = 0; k <= 14; k++)
+            {
+                if (enemy_active[k] == false)
+                    continue;
+                switch (enemy_orders[k])
+                {
+                    case "enter"://in from the right at her height, out at the left
+                        enemy_vector[k].X -= x_scroll + 2;
+                        if (enemy_type[k] == "deathray" && enemy_vector[k].X < 1000 && enemy_increaser[k] < 300)//stops to fire its ray
+                        {
+                            enemy_vector[k].X = 1000;
+                            enemy_increaser[k]++;
+                            if (enemy_increaser[k] % 60 == 0)
+                                EnemyFires(k, -20, 0);
+                        }
+                        enemy_catchup_count[k]++;
+                        if (enemy_catchup_count[k] >= enemy_catchup[k] && enemy_type[k] != "Gun Boat")
+                        {
+                            enemy_catchup_count[k] = 0;
+                            enemy_follow[k] += Math.Sign((int)(player_vector.Y - back_vector_3.Y) - enemy_follow[k]);
+                        }
+                        enemy_vector[k].Y = back_vector_3.Y + enemy_follow[k];
+                        break;
+                    case "head on"://biplane 2 grows as it comes at her
+                        enemy_rectangle[k].Width += 4;
+                        enemy_rectangle[k].Height = enemy_rectangle[k].Width * enemy_texture[k].Height / enemy_texture[k].Width;
+                        enemy_rectangle[k].X -= 2 + x_scroll;
+                        enemy_rectangle[k].Y -= 1;
+                        enemy_vector[k] = new Vector2(enemy_rectangle[k].X, enemy_rectangle[k].Y);
+                        enemy_box_w[k] = enemy_rectangle[k].Width;
+                        enemy_box_h[k] = enemy_rectangle[k].Height;
+                        if (enemy_rectangle[k].Width > enemy_texture[k].Width * 2)
+                            EnemyReset(k);
+                        break;
+                }
+                enemy_addition_vector2[k] = new Vector2(enemy_vector[k].X - enemy_addition_texture2[k].Width, enemy_vector[k].Y + enemy_texture[k].Height / 2 - enemy_addition_texture2[k].Height / 2);
+
+                if (enemy_shoot[k] == "yes" && enemy_vector[k].X < 1280)
+                {
+                    enemy_bullet_countdown[k]--;
+                    if (enemy_bullet_countdown[k] <= 0)//aims at her
+                    {
+                        Vector2 EWaim = player_vector + new Vector2(48, 55) - enemy_vector[k];
+                        EWaim.Normalize();
+                        EnemyFires(k, (int)(EWaim.X * 7), (int)(EWaim.Y * 7));
+                        enemy_bullet_countdown[k] = 90;
+                    }
+                }
+                if ((enemy_type[k] == "rotorcopter" || enemy_type[k] == "Gun Boat") && enemy_increaser_count[k] < 3 && enemy_vector[k].X < 1200)
+                {
+                    missile_countdown[k]++;
+                    if (missile_countdown[k] >= 80)
+                    {
+                        missile_countdown[k] = 0;
+                        enemy_increaser_count[k]++;
+                        missile_vector[missile_count] = enemy_vector[k];
+                        missile_direction[missile_count] = enemy_type[k] == "Gun Boat" ? "torpedo" : "left";
+                        enemy_missile_texture[missile_count] = Content.Load<Texture2D>(missile_direction[missile_count] == "torpedo" ? "torpedo" : "missile");
+                        torpedo_rectangle[missile_count] = new Rectangle((int)enemy_vector[k].X, (int)enemy_vector[k].Y + enemy_texture[k].Height - 16, 64, 16);
+                        missile_color[missile_count] = Color.White;
+                        missile_effect[missile_count] = SpriteEffects.None;
+                        missile_count = (missile_count + 1) % 30;
+                    }
+                }
+
+                if (enemy_type[k] == "flamethrower")
+                    FlameHitsPlayer("flame", k);
+                if (player_color_count == 0 && PlayerTouches(new Rectangle((int)enemy_vector[k].X + enemy_box_x[k], (int)enemy_vector[k].Y + enemy_box_y[k], enemy_box_w[k] - enemy_box_x[k], enemy_box_h[k] - enemy_box_y[k])))
+                {
+                    player_health -= 20;//flying into an enemy
+                    player_color_count = 20;
+                    if (boss == false)
+                    {
+                        enemy_health[k] = 0;
+                        EnemyReset(k);
+                    }
+                }
+                if (enemy_vector[k].X < -enemy_texture[k].Width || enemy_vector[k].Y > 900)
+                    EnemyReset(k);
+            }
+
+            for (k = 0; k <= 99; k++)//enemy bullets
+            {
+                if (enemy_bullet_vector[k].Y < 800)
+                {
+                    enemy_bullet_vector[k].X += enemy_bullet_trajectoryX[k];
+                    enemy_bullet_vector[k].Y += enemy_bullet_trajectoryY[k];
+                    if (PlayerTouches(new Rectangle((int)enemy_bullet_vector[k].X, (int)enemy_bullet_vector[k].Y, 12, 12)))
+                    {
+                        player_health -= 10;
+                        player_color_count = 20;
+                        enemy_bullet_vector[k].Y = 800;
+                    }
+                    if (enemy_bullet_vector[k].X < -12 || enemy_bullet_vector[k].X > 1280 || enemy_bullet_vector[k].Y < -12 || enemy_bullet_vector[k].Y > 720)
+                        enemy_bullet_vector[k].Y = 800;
+                }
+            }
+
+            for (k = 0; k <= 29; k++)//missiles and torpedoes, with their smoke
+            {
+                if (missile_direction[k] == "left")
+                {
+                    missile_vector[k].X -= 8 + x_scroll;
+                    missile_vector[k].Y += Math.Sign(player_vector.Y + 40 - missile_vector[k].Y);
+                    if (missile_vector[k].X % 24 < 8 + x_scroll)
+                    {
+                        smoke_vector[k] = missile_vector[k] + new Vector2(40, 0);
+                        smoke_texture[k] = Content.Load<Texture2D>("smoke");
+                        smoke_count[k] = 0;
+                    }
+                    if (PlayerTouches(new Rectangle((int)missile_vector[k].X, (int)missile_vector[k].Y, 48, 16)))
+                    {
+                        player_health -= 20;
+                        player_color_count = 20;
+                        missile_vector[k].X = -100;
+                    }
+                    if (missile_vector[k].X < -64)
+                    {
+                        missile_vector[k].Y = 800;
+                        missile_direction[k] = "x";
+                    }
+                }
+                if (missile_direction[k] == "torpedo")
+                {
+                    torpedo_rectangle[k].X -= 6 + x_scroll;
+                    if (PlayerTouches(torpedo_rectangle[k]))
+                    {
+                        player_health -= 20;
+                        player_color_count = 20;
+                        torpedo_rectangle[k].X = -100;
+                    }
+                    if (torpedo_rectangle[k].X < -64)
+                        missile_direction[k] = "x";
+                }
+                if (smoke_count[k] != 999)
+                {
+                    smoke_count[k]++;
+                    smoke_vector[k].X -= x_scroll;
+                    if (smoke_count[k] > 30)
+                        smoke_count[k] = 999;
+                }
+            }
+        }
+
+        public void EnemyFires(int EFenemy, int EFx, int EFy)//an enemy bullet from the enemy's middle
+        {
+            enemy_bullet_vector[enemy_bullet_count] = enemy_vector[EFenemy] + new Vector2(enemy_texture[EFenemy].Width / 2, enemy_texture[EFenemy].Height / 2);
+            enemy_bullet_trajectoryX[enemy_bullet_count] = EFx;
+            enemy_bullet_trajectoryY[enemy_bullet_count] = EFy;
+            enemy_bullet_count = (enemy_bullet_count + 1) % 100;
+        }
+
+        public void LaunchEnemy(int LEenemy, string LEtype)//EnemyStats for a type, in from the right at her height
+        {
+            string LEimage = new string[] { "follower", "enemy_robot1", "enemy_flamethrower", "enemy_autogyro", "enemy_helicopter", "enemy_rotor", "enemy_biplane", "blimp1", "enemy_biplane_front", "enemy_deathray_laser", "bomber", "gunboat" }[Array.IndexOf(new string[] { "follower", "robot", "flamethrower", "autogyro", "helicopter", "rotorcopter", "biplane", "blimp", "biplane 2", "deathray", "bomber", "Gun Boat" }, LEtype)];
+            Texture2D LEtexture = Content.Load<Texture2D>(LEimage);
+            int LEy = (int)MathHelper.Clamp(player_vector.Y + new Random().Next(-150, 150), 0, 720 - LEtexture.Height);
+            if (LEtype == "Gun Boat")//on the sea
+                LEy = (int)back_vector_3.Y + 3760 - LEtexture.Height;
+            enemy_rectangle[LEenemy].Y = LEy;
+            EnemyStats(LEenemy, LEimage, LEtype == "biplane 2" ? "head on" : "enter", 60, LEtype == "blimp" || LEtype == "bomber" ? 12 : 5, 0, 0, LEtexture.Width, LEtexture.Height, "enemy_bullet", LEtype, LEtype == "flamethrower" ? "flame1" : "enemy_bullet", 1280, LEy);
+            enemy_follow[LEenemy] = (int)(enemy_vector[LEenemy].Y - back_vector_3.Y);
+            enemy_catchup[LEenemy] = LEtype == "helicopter" ? 1 : 3;
+            enemy_addition_vector[LEenemy].Y = 800;
+            if (LEtype != "follower" && LEtype != "blimp" && LEtype != "flamethrower" && LEtype != "biplane 2")
+                enemy_shoot[LEenemy] = "yes";
+        }
+
+        public void ShotsHit()//every live shot against every enemy and the mission item
+        {
+            int k, j;
+            for (k = 0; k <= 14; k++)
+            {
+                if (enemy_active[k])
+                {
+                    for (j = 0; j <= 19; j++)
+                    {
+                        if (enemy_active[k] && (bullet_vector[j].Y <= 720 || flame_rectangle[j].Y <= 720))
+                            BulletHitsEnemy(j, k, false);
+                    }
+                    if (enemy_active[k])
+                        FlareHitsEnemy(k, enemy_box_x[k], enemy_box_y[k], enemy_box_w[k], enemy_box_h[k]);
+                }
+            }
+            if (mission_item_vector.X > -400 && mission_item_vector.Y > -400)
+            {
+                for (j = 0; j <= 19; j++)
+                {
+                    if (bullet_vector[j].Y <= 720 || flame_rectangle[j].Y <= 720)
+                        ShootingMissionItem(j, level);
+                }
+                ShootingFlareAtMissionItem(level);
+            }
+            for (k = 0; k <= 14; k++)//explosions, enemies' and items'
+            {
+                if (enemy_explode_check[k] != "x")
+                {
+                    if (enemy_explode_count[k] == 0 && enemy_explode_anim[k] == 0)
+                        explosion_sound.Play();
+                    enemy_explode_rectangle[k].X -= x_scroll;
+                    enemy_explode_count[k]++;
+                    if (enemy_explode_count[k] == 6)
+                    {
+                        enemy_explode_count[k] = 0;
+                        enemy_explode_anim[k]++;
+                    }
+                    if (enemy_explode_anim[k] == 4)
+                    {
+                        enemy_explode_anim[k] = 0;
+                        enemy_explode_check[k] = "x";
+                    }
+                    enemy_explode_texture[k] = Content.Load<Texture2D>("blast_" + (enemy_explode_anim[k] + 1));
+                }
+            }
+        }
+
+        public void MissionItems()//the segment's items come by, one after another
+        {
+            if (level == "51")//the distance to Metrolia
+            {
+                mission_item_count += x_scroll;
+                if (mission_item_count >= 100)
+                {
+                    mission_item_count -= 100;
+                    mission_item_left--;
+                    if (mission_item_left == 0)
+                        NextMissionItems("51");
+                }
+                return;
+            }
+            if (mission_item_left <= 0 || halt)
+                return;
+            if (mission_item_vector.X <= -400 || mission_item_vector.Y <= -400)
+            {
+                mission_item_count++;
+                if (mission_item_count >= mission_item_countmax)
+                {
+                    mission_item_count = 0;
+                    mission_item_vector.X = 1280;
+                    if (level == "42")//the warship rises from the sea
+                        mission_item_vector.X = 1280 - mission_item_texture.Width;
+                    else if (level == "32")
+                        mission_item_vector.Y = 0;
+                    else
+                        mission_item_vector.Y = MathHelper.Clamp(player_vector.Y + new Random().Next(-150, 150), 160, 600 - mission_h);
+                    if (level != "22" && level != "42")
+                        mission_item_health = 10;
+                }
+                return;
+            }
+            mission_item_bob++;
+            mission_item_vector.Y += mission_item_bob % 60 < 30 ? 1 : -1;
+            mission_item_rotate = (mission_item_bob % 120 < 60 ? mission_item_bob % 60 : 60 - mission_item_bob % 60) / 100f - 0.3f;
+            if (level == "42" && mission_item_health > 1)
+            {
+                if (mission_item_vector.Y + mission_y > 300)
+                    mission_item_vector.Y -= 3;
+            }
+            else if (level != "22" || mission_item_vector.X > 1240 - mission_item_texture.Width)//the satellite stays in place once in view
+                mission_item_vector.X -= x_scroll;
+            if (level == "41")
+                mission_item_addition_vector = new Vector2(mission_item_vector.X - mission_item_texture.Width / 2, mission_item_vector.Y);
+            if (mission_item_health == 1 && (level == "21" || level == "32" || level == "42"))//balloons pop, gates open, the warship sinks
+            {
+                if (level == "42")
+                    mission_item_vector.Y += 4;
+                if (level != "42" || mission_item_vector.Y > 720)
+                {
+                    mission_item_vector = new Vector2(-400, -800);
+                    mission_item_left--;
+                    if (mission_item_left == 0)
+                        NextMissionItems(level);
+                }
+            }
+            if (mission_item_vector.X < -mission_item_texture.Width)//missed: another comes later
+                mission_item_vector = new Vector2(-400, -800);
+        }
+
         public void MissionItemSetup(string MISlevel)//the items of a segment that NextMissionItems does not set
         {
             mission_item_left = 0;
@@ -1183,7 +1517,7 @@ namespace littlerocketgirl
                     mission_item_left = 10;
                     break;
                 case "51"://the distance to Metrolia
-                    mission_item_left = 300;
+                    mission_item_left = 100;
                     break;
             }
             if (debug && mission_item_left == 10)
@@ -1193,6 +1527,14 @@ namespace littlerocketgirl
             mission_w = mission_item_texture.Width;
             mission_h = mission_item_texture.Height;
             mission_item_health = 10;
+            if (MISlevel == "41")//the buoy's light turns on its top, and that is what is shot
+            {
+                mission_item_addition_texture = Content.Load<Texture2D>("buoy_light");
+                mission_x = -55;
+                mission_y = -160;
+                mission_w = 55;
+                mission_h = 0;
+            }
         }
 
         /// <summary>

@@ -35,6 +35,17 @@ namespace littlerocketgirl.Tests
             return play;
         }
 
+        // A level's first segment, as the Level Objectives screen leads into it.
+        public static Play AtLevel(string level)
+        {
+            Play play = new Play();
+            play.Set("gamephase", "loading");
+            play.Set("level", level);
+            play.Frames(121);
+            Assert.Equal("game", play.Get<string>("gamephase"));
+            return play;
+        }
+
         public void Frames(int count, params string[] buttons)
         {
             VirtualPad.Hold(buttons);
