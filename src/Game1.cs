@@ -470,9 +470,11 @@ namespace littlerocketgirl
             }
             else if (gamephase == "cutscene")
             {
-                empress_back.X += 2;//pans the palace
+                empress_back.X += level == "52" ? -2 : 2;//pans the palace
                 if (empress_back.X >= 1280)
                     empress_back.X -= 1280;
+                if (empress_back.X <= -1280)
+                    empress_back.X += 1280;
                 switch (fade)
                 {
                     case "in":
@@ -621,6 +623,7 @@ namespace littlerocketgirl
                         if (halt)
                             SegmentStart();
                         EnemyWaves();
+                        Bosses();
                         ShotsHit();
                         MissionItems();
                     }
@@ -779,6 +782,7 @@ namespace littlerocketgirl
             back_texture_2 = Content.Load<Texture2D>(SCname + "_2");
             back_texture_12 = Content.Load<Texture2D>(SCname + "_12");
             empress_back = new Vector2(0, 0);
+            flare_rectangle = new Rectangle(400, 200, 480, 320);//where the credits show her
             NextPanel();
         }
 
@@ -839,6 +843,27 @@ namespace littlerocketgirl
                         level = "51";
                     }
                     break;
+                case "52"://the Empress herself comes
+                    if (selection_count == 6)
+                    {
+                        gamephase = "game";
+                        level = "52";
+                        StartBoss("finalboss", "Final Boss", 2000);
+                        if (coin_status[0] != "pocket")
+                        {
+                            coin_status[0] = "move";
+                            coin_vector = new Vector2(1280, 200);
+                        }
+                    }
+                    break;
+                case "end":
+                    if (selection_count == 15)
+                    {
+                        gamephase = "gallery";
+                        selection = 0;
+                        back_texture_3 = Content.Load<Texture2D>("gallery");
+                    }
+                    break;
             }
         }
 
@@ -879,6 +904,7 @@ namespace littlerocketgirl
             for (k = 0; k <= 14; k++)
             {
                 enemy_active[k] = false;
+                enemy_health[k] = 1;
                 enemy_texture[k] = enemy_bullet_texture;
                 enemy_vector[k].X = 1301;
                 enemy_follow[k] = 3000;
@@ -1187,6 +1213,10 @@ namespace littlerocketgirl
             }
             if (level == "12")
                 MissionItemSetup("12");
+            if (level == "13")
+                StartBoss("level1_boss", "boss 1", 300);
+            if (level == "33")
+                StartBoss("heilbutt", "boss 3", 1500);
             halt = false;
         }
 
@@ -1216,10 +1246,12 @@ namespace littlerocketgirl
             {
                 if (enemy_active[k] == false)
                     continue;
-                switch (enemy_orders[k])
+                switch (enemy_type[k] == "boss 2" ? "" : enemy_orders[k])
                 {
-                    case "enter"://in from the right at her height, out at the left
+                    case "enter"://in from the right at her height, out at the left; a boss stays
                         enemy_vector[k].X -= x_scroll + 2;
+                        if (boss && k == 0)
+                            enemy_vector[k].X = Math.Max(enemy_vector[k].X, 1200 - enemy_texture[k].Width);
                         if (enemy_type[k] == "deathray" && enemy_vector[k].X < 1000 && enemy_increaser[k] < 300)//stops to fire its ray
                         {
                             enemy_vector[k].X = 1000;
@@ -1260,7 +1292,7 @@ namespace littlerocketgirl
                         enemy_bullet_countdown[k] = 90;
                     }
                 }
-                if ((enemy_type[k] == "rotorcopter" || enemy_type[k] == "Gun Boat") && enemy_increaser_count[k] < 3 && enemy_vector[k].X < 1200)
+                if (((enemy_type[k] == "rotorcopter" || enemy_type[k] == "Gun Boat") && enemy_increaser_count[k] < 3 && enemy_vector[k].X < 1200) || (enemy_type[k] == "boss 2" && enemy_orders[k] != "enter"))
                 {
                     missile_countdown[k]++;
                     if (missile_countdown[k] >= 80)
@@ -1277,7 +1309,7 @@ namespace littlerocketgirl
                     }
                 }
 
-                if (enemy_type[k] == "flamethrower")
+                if (enemy_type[k] == "flamethrower" && player_color_count == 0)
                     FlameHitsPlayer("flame", k);
                 if (player_color_count == 0 && PlayerTouches(new Rectangle((int)enemy_vector[k].X + enemy_box_x[k], (int)enemy_vector[k].Y + enemy_box_y[k], enemy_box_w[k] - enemy_box_x[k], enemy_box_h[k] - enemy_box_y[k])))
                 {
@@ -1425,6 +1457,85 @@ namespace littlerocketgirl
                     }
                     enemy_explode_texture[k] = Content.Load<Texture2D>("blast_" + (enemy_explode_anim[k] + 1));
                 }
+            }
+        }
+
+        public void StartBoss(string SBimage, string SBtype, int SBhealth)//a boss comes in from the right at her height
+        {
+            Texture2D SBtexture = Content.Load<Texture2D>(SBimage);
+            EnemyStats(0, SBimage, "enter", 60, SBhealth, 0, 0, SBtexture.Width, SBtexture.Height, SBtype == "boss 1" ? "boss1_flame" : "enemy_bullet", SBtype, "enemy_bullet", 1280, (int)MathHelper.Clamp(player_vector.Y - SBtexture.Height / 2, 0, 720 - SBtexture.Height));
+            enemy_follow[0] = (int)(enemy_vector[0].Y - back_vector_3.Y);
+            enemy_catchup[0] = 4;
+            enemy_health_low = SBhealth / 4;
+            enemy_shoot[0] = "yes";
+            boss = true;
+        }
+
+        public void Bosses()//the boss's own moves and attacks, and what its death leads to
+        {
+            if (enemy_active[0] && enemy_type[0] == "boss 2")
+                boss = true;
+            if (boss == false)
+                return;
+            if (enemy_active[0] == false)
+            {
+                if (enemy_explode_check[0] == "x")//once its explosion is over
+                {
+                    boss = false;
+                    MediaPlayer.Stop();
+                    if (enemy_type[0] == "Final Boss")
+                        StartCutscene("end", 0);
+                    else
+                    {
+                        level = (char)(level[0] + 1) + "1";
+                        gamephase = "boss defeated";
+                        selection = 0;
+                    }
+                }
+                return;
+            }
+            switch (enemy_type[0])
+            {
+                case "boss 1"://breathes fire now and then
+                    enemy_increaser[0]++;
+                    if (enemy_increaser[0] % 180 >= 120)
+                    {
+                        enemy_addition_vector[0] = new Vector2(enemy_vector[0].X - enemy_addition_texture[0].Width, enemy_vector[0].Y + enemy_texture[0].Height / 2 - enemy_addition_texture[0].Height / 2);
+                        if (player_color_count == 0)
+                            FlameHitsPlayer("boss 1", 0);
+                    }
+                    else
+                        enemy_addition_vector[0].X = 1301;
+                    break;
+                case "boss 2":
+                    if (enemy_orders[0] == "enter")//the jet comes from far away
+                    {
+                        enemy_rectangle[0].Width = Math.Min(enemy_rectangle[0].Width + 8, enemy_texture[0].Width);
+                        enemy_rectangle[0].Height = enemy_rectangle[0].Width * enemy_texture[0].Height / enemy_texture[0].Width;
+                        enemy_vector[0].X = 1301;
+                        enemy_follow[0] = (int)(enemy_rectangle[0].Y - back_vector_3.Y);
+                        if (enemy_rectangle[0].Width == enemy_texture[0].Width)
+                            enemy_orders[0] = player_vector.Y > 360 ? "above" : "below";
+                    }
+                    else//high in the sky, it comes to keep above or below her until hits or time send it round to the other side
+                    {
+                        int Babove = enemy_orders[0] == "above" ? (int)(player_vector.Y - back_vector_3.Y) - enemy_box_h[0] + 40 : (int)(player_vector.Y - back_vector_3.Y) + 60 - enemy_box_y[0];
+                        enemy_follow[0] += Math.Sign(Babove - enemy_follow[0]) * 4;
+                        enemy_rectangle[0].Y = (int)back_vector_3.Y + enemy_follow[0];
+                        enemy_vector[0] = new Vector2(enemy_rectangle[0].X, enemy_rectangle[0].Y);
+                        enemy_increaser[0]++;
+                        if (enemy_increaser[0] >= 500)
+                        {
+                            enemy_orders[0] = enemy_orders[0] == "above" ? "below" : "above";
+                            enemy_increaser[0] = 0;
+                        }
+                    }
+                    enemy_sound_timer[0]++;
+                    if (enemy_sound_timer[0] % 120 == 1)
+                        enemy_custom_sound[0].Play();
+                    enemy_addition_texture2[0] = Content.Load<Texture2D>("boss2_propp" + (enemy_sound_timer[0] / 4 % 4 + 1));
+                    enemy_addition_rectangle2 = new Rectangle(enemy_rectangle[0].X + enemy_rectangle[0].Width / 10, enemy_rectangle[0].Y, enemy_rectangle[0].Width / 5, enemy_rectangle[0].Height * 2 / 3);
+                    break;
             }
         }
 
