@@ -456,8 +456,6 @@ namespace littlerocketgirl
         /// <param name="gameTime">Provides a snapshot of timing values.</param>
         protected override void Update(GameTime gameTime)//LR logic, a branch for each gamephase
         {
-            int k;
-
             if (gamephase == "logo")//the logo plays while the white veil comes in
             {
                 if (selection_count % 10 == 0)
