@@ -1277,7 +1277,12 @@ namespace littlerocketgirl
                             EnemyReset(k);
                         break;
                 }
-                enemy_addition_vector2[k] = new Vector2(enemy_vector[k].X - enemy_addition_texture2[k].Width, enemy_vector[k].Y + enemy_texture[k].Height / 2 - enemy_addition_texture2[k].Height / 2);
+                if (enemy_type[k] == "flamethrower")//its flame goes before it
+                {
+                    enemy_addition_vector2[k] = new Vector2(enemy_vector[k].X - enemy_addition_texture2[k].Width, enemy_vector[k].Y + enemy_texture[k].Height / 2 - enemy_addition_texture2[k].Height / 2);
+                    if (player_color_count == 0)
+                        FlameHitsPlayer("flame", k);
+                }
 
                 if (enemy_shoot[k] == "yes" && enemy_vector[k].X < 1280)
                 {
@@ -1307,8 +1312,6 @@ namespace littlerocketgirl
                     }
                 }
 
-                if (enemy_type[k] == "flamethrower" && player_color_count == 0)
-                    FlameHitsPlayer("flame", k);
                 if (player_color_count == 0 && PlayerTouches(new Rectangle((int)enemy_vector[k].X + enemy_box_x[k], (int)enemy_vector[k].Y + enemy_box_y[k], enemy_box_w[k] - enemy_box_x[k], enemy_box_h[k] - enemy_box_y[k])))
                 {
                     player_health -= 20;//flying into an enemy
