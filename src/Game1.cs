@@ -1258,7 +1258,7 @@ namespace littlerocketgirl
                                 EnemyFires(k, -20, 0);
                         }
                         enemy_catchup_count[k]++;
-                        if (enemy_catchup_count[k] >= enemy_catchup[k] && enemy_type[k] != "Gun Boat")
+                        if (enemy_catchup_count[k] >= enemy_catchup[k] && enemy_type[k] != "Gun Boat" && enemy_type[k] != "boss 4")
                         {
                             enemy_catchup_count[k] = 0;
                             enemy_follow[k] += Math.Sign((int)(player_vector.Y - back_vector_3.Y) - enemy_follow[k]);
@@ -1322,7 +1322,7 @@ namespace littlerocketgirl
                         EnemyReset(k);
                     }
                 }
-                if (enemy_vector[k].X < -enemy_texture[k].Width || enemy_vector[k].Y > 900)
+                if ((enemy_vector[k].X < -enemy_texture[k].Width || enemy_vector[k].Y > 900) && (boss == false || k != 0))//a boss leaves only by its death
                     EnemyReset(k);
             }
 

@@ -54,6 +54,38 @@ namespace littlerocketgirl.Tests
         }
 
         [Fact]
+        public void BossStaysInTheFightWhenSheFliesAwayFromIt()
+        {
+            using (Play play = Play.AtLevel("11"))
+            {
+                BossComes(play, "12", "boss 1");
+                play.Frames(900, "RT");
+                Assert.Equal(0, play.Get<Vector2>("back_vector_3").Y);
+                Assert.Equal("game", play.Get<string>("gamephase"));
+                Assert.Equal("13", play.Get<string>("level"));
+                Assert.True(play.Get<bool[]>("enemy_active")[0]);
+                Assert.Equal(300, play.Get<int[]>("enemy_health")[0]);
+            }
+        }
+
+        [Fact]
+        public void BossFourKeepsItsHeightAndTakesHerShotsWhenSheFliesLow()
+        {
+            using (Play play = Play.AtLevel("41"))
+            {
+                BossComes(play, "42", "boss 4");
+                int[] box_y = play.Get<int[]>("enemy_box_y"), box_h = play.Get<int[]>("enemy_box_h");
+                for (int frame = 0; frame < 900; frame++)
+                {
+                    float middle = play.Get<Vector2[]>("enemy_vector")[0].Y + (box_y[0] + box_h[0]) / 2;
+                    play.Frames(1, "A", play.Get<Vector2>("player_vector").Y + 55 > middle ? "RT" : "RB");
+                }
+                Assert.InRange(play.Get<Vector2[]>("enemy_vector")[0].Y + box_y[0], 0, 720);
+                Assert.InRange(play.Get<int[]>("enemy_health")[0], 1, 9999);
+            }
+        }
+
+        [Fact]
         public void FinalBossAfterCutscene52LeadsToTheCreditsAndTheGallery()
         {
             using (Play play = Play.AtLevel("51"))
