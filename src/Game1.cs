@@ -64,6 +64,7 @@ namespace littlerocketgirl
         int back_palace = 0;
         int loading_count = 1;
         int[] missile_countdown;
+        int[] missile_explode_count;
         int mission_item_countmax;
         int mission_item_inplace;
         int mission_item_left;
@@ -315,6 +316,7 @@ namespace littlerocketgirl
             missile_color = new Color[30];
             missile_direction = new string[30];
             missile_countdown = new int[30];
+            missile_explode_count = new int[30];
             enemy_rectangle = new Rectangle[15];
             enemy_addition_rotation = new float[15];
             enemy_rotation_limit = new float[15];
@@ -925,6 +927,11 @@ namespace littlerocketgirl
             mission_item_addition_texture = enemy_bullet_texture;
             mission_item_count = 0;
             mission_item_countmax = 200;
+            for (k = 0; k <= 5; k++)//a coin still going by is missed
+            {
+                if (coin_status[k] == "move")
+                    coin_status[k] = null;
+            }
             if (LSlevel == "21" && coin_status[2] != "pocket")//coin 2 waits until the balloons are done
             {
                 coin_status[2] = "wait";
@@ -1355,12 +1362,7 @@ namespace littlerocketgirl
                         smoke_texture[k] = Content.Load<Texture2D>("smoke");
                         smoke_count[k] = 0;
                     }
-                    if (PlayerTouches(new Rectangle((int)missile_vector[k].X, (int)missile_vector[k].Y, 48, 16)))
-                    {
-                        player_health -= 20;
-                        player_color_count = 20;
-                        missile_vector[k].X = -100;
-                    }
+                    torpedo_rectangle[k] = new Rectangle((int)missile_vector[k].X, (int)missile_vector[k].Y, 48, 16);
                     if (missile_vector[k].X < -64)
                     {
                         missile_vector[k].Y = 800;
@@ -1370,14 +1372,30 @@ namespace littlerocketgirl
                 if (missile_direction[k] == "torpedo")
                 {
                     torpedo_rectangle[k].X -= 6 + x_scroll;
-                    if (PlayerTouches(torpedo_rectangle[k]))
-                    {
-                        player_health -= 20;
-                        player_color_count = 20;
-                        torpedo_rectangle[k].X = -100;
-                    }
                     if (torpedo_rectangle[k].X < -64)
+                    {
+                        missile_vector[k].Y = 800;
                         missile_direction[k] = "x";
+                    }
+                }
+                if ((missile_direction[k] == "left" || missile_direction[k] == "torpedo") && PlayerTouches(torpedo_rectangle[k]))
+                {
+                    player_health -= 20;
+                    player_color_count = 20;
+                    missile_direction[k] = "explode 1";
+                    missile_explode_count[k] = 0;
+                    torpedo_rectangle[k] = new Rectangle(torpedo_rectangle[k].Center.X - 64, torpedo_rectangle[k].Center.Y - 64, 128, 128);
+                }
+                if (missile_direction[k] == "explode 1")//it bursts where it hit her, then it is parked
+                {
+                    torpedo_rectangle[k].X -= x_scroll;
+                    missile_explode_count[k]++;
+                    enemy_missile_texture[k] = Content.Load<Texture2D>("blast_" + (missile_explode_count[k] / 6 + 1));
+                    if (missile_explode_count[k] == 23)
+                    {
+                        missile_vector[k].Y = 800;
+                        missile_direction[k] = "x";
+                    }
                 }
                 if (smoke_count[k] != 999)
                 {
@@ -1429,7 +1447,7 @@ namespace littlerocketgirl
                         FlareHitsEnemy(k, enemy_box_x[k], enemy_box_y[k], enemy_box_w[k], enemy_box_h[k]);
                 }
             }
-            if (mission_item_vector.X > -400 && mission_item_vector.Y > -400)
+            if (MissionItemParked() == false)
             {
                 for (j = 0; j <= 19; j++)
                 {
@@ -1556,7 +1574,7 @@ namespace littlerocketgirl
             }
             if (mission_item_left <= 0 || halt)
                 return;
-            if (mission_item_vector.X <= -400 || mission_item_vector.Y <= -400)
+            if (MissionItemParked())
             {
                 mission_item_count++;
                 if (mission_item_count >= mission_item_countmax)
@@ -1577,9 +1595,9 @@ namespace littlerocketgirl
             mission_item_bob++;
             mission_item_vector.Y += mission_item_bob % 60 < 30 ? 1 : -1;
             mission_item_rotate = (mission_item_bob % 120 < 60 ? mission_item_bob % 60 : 60 - mission_item_bob % 60) / 100f - 0.3f;
-            if (level == "42" && mission_item_health > 1)
+            if (level == "42")//the warship keeps its place, and sinks where it is once beaten
             {
-                if (mission_item_vector.Y + mission_y > 300)
+                if (mission_item_health > 1 && mission_item_vector.Y + mission_y > 300)
                     mission_item_vector.Y -= 3;
             }
             else if (level != "22" || mission_item_vector.X > 1240 - mission_item_texture.Width)//the satellite stays in place once in view
@@ -1600,6 +1618,11 @@ namespace littlerocketgirl
             }
             if (mission_item_vector.X < -mission_item_texture.Width)//missed: another comes later
                 mission_item_vector = new Vector2(-400, -800);
+        }
+
+        public bool MissionItemParked()//no item in play: parked or not come yet; one on the screen is always in play
+        {
+            return (mission_item_vector.X <= -400 || mission_item_vector.Y <= -400) && new Rectangle((int)mission_item_vector.X, (int)mission_item_vector.Y, mission_item_texture.Width, mission_item_texture.Height).Intersects(new Rectangle(0, 0, 1280, 720)) == false;
         }
 
         public void MissionItemSetup(string MISlevel)//the items of a segment that NextMissionItems does not set

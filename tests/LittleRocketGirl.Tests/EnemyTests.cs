@@ -1,4 +1,7 @@
+using System;
+using System.Linq;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
 using Xunit;
 
 namespace littlerocketgirl.Tests
@@ -89,6 +92,98 @@ namespace littlerocketgirl.Tests
                 Assert.Equal("12", play.Get<string>("activate_layer_2"));
                 play.PressUntil("RB", () => play.Get<int>("mission_item_left") == 10);
                 Assert.False(play.Get<bool>("halt"));
+            }
+        }
+
+        // Flies up until the view is at that height of the level, then hangs there.
+        static void FlyUpTo(Play play, float view)
+        {
+            while (play.Get<Vector2>("back_vector_3").Y < view)
+                play.Frames(1, "RT");
+        }
+
+        // Keeps her low in the level, her pinwheel at the warship's hit box as far as she can reach it, and fires.
+        static void FireAtWarship(Play play, int frames)
+        {
+            for (int frame = 0; frame < frames && play.Get<int>("mission_item_health") > 1; frame++)
+            {
+                float middle = play.Get<Vector2>("mission_item_vector").Y + (play.Get<int>("mission_y") + play.Get<int>("mission_h")) / 2;
+                play.Set("player_health", 200);
+                play.Frames(1, "A", play.Get<Vector2>("player_vector").Y + 55 > Math.Max(middle, 260) ? "RT" : "RB");
+            }
+        }
+
+        [Fact]
+        public void WarshipTakesHerShotsWhenSheFliesLowAndSinksIntoBossFour()
+        {
+            using (Play play = Play.AtLevel("41"))
+            {
+                FlyUpTo(play, -3250);
+                play.game.NextMissionItems("41");
+                for (int frame = 0; frame < 320; frame++)//it rises from the sea while she hangs
+                {
+                    play.Set("player_health", 200);
+                    play.Frames(1, "RB");
+                }
+                while (play.Get<Vector2>("back_vector_3").Y > -3600)
+                    play.Frames(1);
+                int health = play.Get<int>("mission_item_health");
+                FireAtWarship(play, 300);
+                Assert.True(play.Get<int>("mission_item_health") < health);
+                play.Set("mission_item_health", 3);
+                FireAtWarship(play, 300);
+                for (int frame = 0; frame < 400 && play.Get<string>("level") == "42"; frame++)//at full speed
+                {
+                    play.Set("player_health", 200);
+                    play.Frames(1, "LT", "RB");
+                }
+                Assert.Equal("43", play.Get<string>("level"));
+                Assert.Equal("boss 4", play.Get<string[]>("enemy_type")[0]);
+            }
+        }
+
+        [Fact]
+        public void TorpedoThatHitsBurstsAndSpentTorpedoesAreNoLongerDrawn()
+        {
+            using (Play play = Play.AtLevel("41"))
+            {
+                FlyUpTo(play, -3490);
+                play.game.LaunchEnemy(1, "Gun Boat");
+                string[] direction = play.Get<string[]>("missile_direction");
+                for (int frame = 0; frame < 300 && Array.IndexOf(direction, "explode 1") < 0; frame++)
+                    play.Frames(1, "RB");
+                int torpedo = Array.IndexOf(direction, "explode 1");
+                Assert.True(torpedo >= 0);
+                Assert.StartsWith("blast_", play.Get<Texture2D[]>("enemy_missile_texture")[torpedo].Name);
+                play.Frames(30);
+                Assert.Equal("x", direction[torpedo]);
+                for (int frame = 0; frame < 400; frame++)//the others go by her and leave at the left
+                {
+                    play.Set("player_health", 200);
+                    play.Frames(1);
+                }
+                Vector2[] missile = play.Get<Vector2[]>("missile_vector");
+                Assert.True(direction.Count(spent => spent == "x") >= 3);
+                for (int k = 0; k < 30; k++)
+                    Assert.True(direction[k] != "x" || missile[k].Y == 800);
+            }
+        }
+
+        [Fact]
+        public void CoinStillGoingByWhenTheNextLevelStartsIsMissed()
+        {
+            using (Play play = Play.AtLevel("11"))
+            {
+                play.game.NextMissionItems("11");
+                play.Frames(5, "RB");
+                Assert.Equal("move", play.Get<string[]>("coin_status")[1]);
+                play.Set("gamephase", "loading");
+                play.Set("level", "21");
+                play.Frames(121);
+                play.game.NextMissionItems("21");
+                play.Frames(2, "RB");
+                Assert.Equal(1, play.Get<string[]>("coin_status").Count(status => status == "move"));
+                Assert.Equal("move", play.Get<string[]>("coin_status")[2]);
             }
         }
 
