@@ -163,7 +163,7 @@ namespace littlerocketgirl.Tests
                     play.Frames(1);
                 }
                 Vector2[] missile = play.Get<Vector2[]>("missile_vector");
-                Assert.True(direction.Count(spent => spent == "x") >= 3);
+                Assert.Contains(play.Get<Rectangle[]>("torpedo_rectangle"), box => box.X < -64);
                 for (int k = 0; k < 30; k++)
                     Assert.True(direction[k] != "x" || missile[k].Y == 800);
             }
