@@ -1310,6 +1310,8 @@ namespace littlerocketgirl
                         missile_countdown[k] = 0;
                         enemy_increaser_count[k]++;
                         missile_vector[missile_count] = enemy_vector[k];
+                        if (enemy_type[k] == "boss 2")//from the right end of its box, at the box's middle height
+                            missile_vector[missile_count] += new Vector2(enemy_box_w[k], (enemy_box_y[k] + enemy_box_h[k]) / 2);
                         missile_direction[missile_count] = enemy_type[k] == "Gun Boat" ? "torpedo" : "left";
                         enemy_missile_texture[missile_count] = Content.Load<Texture2D>(missile_direction[missile_count] == "torpedo" ? "torpedo" : "missile");
                         torpedo_rectangle[missile_count] = new Rectangle((int)enemy_vector[k].X, (int)enemy_vector[k].Y + enemy_texture[k].Height - 16, 64, 16);

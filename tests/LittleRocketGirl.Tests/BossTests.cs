@@ -85,6 +85,21 @@ namespace littlerocketgirl.Tests
             }
         }
 
+        // The first missile, fired as the jet ends its entrance, is not the only one: a second one reaches her too.
+        [Fact]
+        public void BossTwoMissilesKeepReachingHerWhenSheHoldsStill()
+        {
+            using (Play play = Play.AtLevel("21"))
+            {
+                BossComes(play, "22", "boss 2");
+                int health = play.Get<int>("player_health");
+                for (int frame = 0; frame < 1500 && play.Get<int>("player_health") > health - 40; frame++)
+                    play.Frames(1, "RB");
+                Assert.Contains("explode 1", play.Get<string[]>("missile_direction"));
+                Assert.True(play.Get<int>("player_health") <= health - 40);
+            }
+        }
+
         [Fact]
         public void FinalBossAfterCutscene52LeadsToTheCreditsAndTheGallery()
         {
