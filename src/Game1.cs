@@ -2997,6 +2997,7 @@ namespace littlerocketgirl
                     }
                     flame_rectangle[SMIbullet].Y = 800;
                     flame_rectangle[SMIbullet].X = -400;
+                    bullet_path[SMIbullet] = 999;
                 }
             }
             if (bullet_vector[SMIbullet].X > 0 && bullet_vector[SMIbullet].X < 1280 && bullet_vector[SMIbullet].Y > 0 && bullet_vector[SMIbullet].Y < 720)
@@ -3042,14 +3043,6 @@ namespace littlerocketgirl
                     bullet_path[SMIbullet] = 999;
                 }
             }
-
-            if (mission_item_color_count > 0)
-            {
-                mission_item_color_count--;
-                mission_item_color = Color.Red;
-            }
-            else
-                mission_item_color = Color.White;
         }
         public void NextMissionItems(string RMIlevel)
         {
@@ -3298,6 +3291,7 @@ namespace littlerocketgirl
                         }
                         flame_rectangle[BHEbulletnumber].Y = 800;
                         flame_rectangle[BHEbulletnumber].X = -400;
+                        bullet_path[BHEbulletnumber] = 999;
                         if (enemy_type[BHEenemynumber] == "boss 2")
                         {
                             if (enemy_orders[BHEenemynumber] == "above" || enemy_orders[BHEenemynumber] == "below")
@@ -3326,8 +3320,6 @@ namespace littlerocketgirl
                     }
                 }
             }
-
-            EnemyColor(BHEenemynumber);
 
         }
 
@@ -3397,7 +3389,7 @@ namespace littlerocketgirl
             {
                 case "flare":
                     {
-                        if (player_rotation == 1)
+                        if (player_rotation > 0.99)
                             bullet_path[BPturn] = 25;
                         else
                             if (player_rotation <= 0.99 && player_rotation > 0.9f)
@@ -3457,13 +3449,13 @@ namespace littlerocketgirl
                                                                                                     if (player_rotation >= -0.99 && player_rotation < -0.9f)
                                                                                                         bullet_path[BPturn] = -20;
                                                                                                     else
-                                                                                                        if (player_rotation == -1)
+                                                                                                        if (player_rotation < -0.99)
                                                                                                             bullet_path[BPturn] = -25;
                     }
                     break;
                 case "flame":
                     {
-                        if (player_rotation == 1)
+                        if (player_rotation > 0.99)
                             bullet_path[BPturn] = 25;
                         else
                             if (player_rotation <= 0.99 && player_rotation > 0.9f)
@@ -3523,13 +3515,13 @@ namespace littlerocketgirl
                                                                                                     if (player_rotation >= -0.99 && player_rotation < -0.9f)
                                                                                                         bullet_path[BPturn] = -18;
                                                                                                     else
-                                                                                                        if (player_rotation == -1)
+                                                                                                        if (player_rotation < -0.99)
                                                                                                             bullet_path[BPturn] = -25;
                     }
                     break;
                 case "machine":
                     {
-                        if (player_rotation == 1)
+                        if (player_rotation > 0.99)
                             bullet_path[BPturn] = 50;
                         else
                             if (player_rotation <= 0.99 && player_rotation > 0.9f)
@@ -3589,7 +3581,7 @@ namespace littlerocketgirl
                                                                                                     if (player_rotation >= -0.99 && player_rotation < -0.9f)
                                                                                                         bullet_path[BPturn] = -36;
                                                                                                     else
-                                                                                                        if (player_rotation == -1)
+                                                                                                        if (player_rotation < -0.99)
                                                                                                             bullet_path[BPturn] = -50;
                     }
                     break;
@@ -3601,7 +3593,7 @@ namespace littlerocketgirl
         }
         public void Trajectory()
         {
-            if (player_rotation == 1)
+            if (player_rotation > 0.99f)
                 bullet_trajectory = 60;
             else
                 if (player_rotation <= 0.99f && player_rotation > 0.9f)
@@ -3661,7 +3653,7 @@ namespace littlerocketgirl
                                                                                         if (player_rotation >= -0.99f && player_rotation < -0.9f)
                                                                                             bullet_trajectory = -54;
                                                                                         else
-                                                                                            if (player_rotation == -1)
+                                                                                            if (player_rotation < -0.99f)
                                                                                                 bullet_trajectory = -60;
         }
 
