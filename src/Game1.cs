@@ -768,6 +768,7 @@ namespace littlerocketgirl
         {
             gamephase = "options";
             options_screen = 1;
+            MediaPlayer.Stop();
             selection = 1;
             button_edit = false;
             back_texture_3 = Content.Load<Texture2D>("start_menu");
@@ -872,6 +873,7 @@ namespace littlerocketgirl
             int k;
             level = LSlevel;
             gamephase = "game";
+            MediaPlayer.Stop();
             gamepause = false;
             pauselock = true;
             transition = true;
