@@ -2874,12 +2874,12 @@ namespace littlerocketgirl
             base.Draw(gameTime);
         }
 
-        public void FlameHitsPlayer(string PGHtype, int PGHnumber)//boss 1 flame and stove pipe flame
+        public void FlameHitsPlayer(string FHPtype, int FHPnumber)//boss 1 flame and stove pipe flame
         {
 
-            if (PGHtype == "boss 1" || PGHtype == "stove pipe")
+            if (FHPtype == "boss 1" || FHPtype == "stove pipe")
             {
-                if (player_vector.X + 81 > enemy_addition_vector[PGHnumber].X && player_vector.Y + 86 > enemy_addition_vector[PGHnumber].Y && player_vector.X + 6 < enemy_addition_vector[PGHnumber].X + enemy_addition_texture[PGHnumber].Width && player_vector.Y + 25 < enemy_addition_vector[PGHnumber].Y + enemy_addition_texture[PGHnumber].Height)
+                if (player_vector.X + 81 > enemy_addition_vector[FHPnumber].X && player_vector.Y + 86 > enemy_addition_vector[FHPnumber].Y && player_vector.X + 6 < enemy_addition_vector[FHPnumber].X + enemy_addition_texture[FHPnumber].Width && player_vector.Y + 25 < enemy_addition_vector[FHPnumber].Y + enemy_addition_texture[FHPnumber].Height)
                 {
                     player_health -= 15;
 
@@ -2887,9 +2887,9 @@ namespace littlerocketgirl
                 }
             }
 
-            if (PGHtype == "flame")
+            if (FHPtype == "flame")
             {
-                if (player_vector.X + 81 > enemy_addition_vector2[PGHnumber].X && player_vector.Y + 86 > enemy_addition_vector2[PGHnumber].Y && player_vector.X + 6 < enemy_addition_vector2[PGHnumber].X + enemy_addition_texture2[PGHnumber].Width && player_vector.Y + 25 < enemy_addition_vector2[PGHnumber].Y + enemy_addition_texture2[PGHnumber].Height)
+                if (player_vector.X + 81 > enemy_addition_vector2[FHPnumber].X && player_vector.Y + 86 > enemy_addition_vector2[FHPnumber].Y && player_vector.X + 6 < enemy_addition_vector2[FHPnumber].X + enemy_addition_texture2[FHPnumber].Width && player_vector.Y + 25 < enemy_addition_vector2[FHPnumber].Y + enemy_addition_texture2[FHPnumber].Height)
                 {
                     player_health -= 15;
                     player_color_count = 20;
@@ -3046,9 +3046,9 @@ namespace littlerocketgirl
                 }
             }
         }
-        public void NextMissionItems(string RMIlevel)
+        public void NextMissionItems(string NMIlevel)
         {
-            switch (RMIlevel)
+            switch (NMIlevel)
             {
                 case "11":
                     {
