@@ -3245,11 +3245,11 @@ namespace littlerocketgirl
                 enemy_color[ECenemy] = Color.White;
         }
 
-        public void FlareHitsEnemy(int FHEenemynumber, float FHEaddition1, float FHEaddition2, float FHEaddition3, float FHEaddition4)
+        public void FlareHitsEnemy(int FHEenemynumber, float FHEboxx, float FHEboxy, float FHEboxw, float FHEboxh)
         {
             if (flare_rectangle.X > 0 && flare_rectangle.X < 1280 && flare_rectangle.Y > 0 && flare_rectangle.Y < 720)
             {
-                if (flare_rectangle.X + (flare_texture.Width / 2) > enemy_vector[FHEenemynumber].X + FHEaddition1 && flare_rectangle.X + (flare_texture.Width / 2) < enemy_vector[FHEenemynumber].X + FHEaddition3 && flare_rectangle.Y + (flare_texture.Width / 2) > enemy_vector[FHEenemynumber].Y + FHEaddition2 && flare_rectangle.Y + (flare_texture.Width / 2) < enemy_vector[FHEenemynumber].Y + FHEaddition4)
+                if (flare_rectangle.X + (flare_texture.Width / 2) > enemy_vector[FHEenemynumber].X + FHEboxx && flare_rectangle.X + (flare_texture.Width / 2) < enemy_vector[FHEenemynumber].X + FHEboxw && flare_rectangle.Y + (flare_texture.Width / 2) > enemy_vector[FHEenemynumber].Y + FHEboxy && flare_rectangle.Y + (flare_texture.Width / 2) < enemy_vector[FHEenemynumber].Y + FHEboxh)
                 {
 
                     enemy_health[FHEenemynumber] -= 550;
